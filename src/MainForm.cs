@@ -409,7 +409,23 @@ namespace TelsaTra
             if (IsBase64(bytes))
                 return "BASE-64";
 
+            if (IsUtf8(bytes))
+                return "UTF8";
+
             return "ISO-8859-15";
+        }
+        bool IsUtf8(byte[] bytes)
+        {
+            // A strict decoder throws on any byte sequence that is not valid UTF-8.
+            try
+            {
+                new UTF8Encoding(false, true).GetString(bytes);
+            }
+            catch
+            {
+                return false;
+            }
+            return true;
         }
         bool IsBase64(byte[] bytes)
         {
