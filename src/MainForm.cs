@@ -114,7 +114,7 @@ namespace TelsaTra
         public static DialogResult QuestBox(string s, params object[] pars)
         {
             return MessageBox.Show(String.Format(s, pars), appName, 
-                MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+                MessageBoxButtons.YesNo, MessageBoxIcon.Question);
         }
         public static DialogResult QuestBoxWithCancel(string s, params object[] pars)
         {
@@ -135,7 +135,7 @@ namespace TelsaTra
             }
             catch (Exception ex)
             {
-                ErrorBox(ex.Message);
+                ErrorBox("{0}", ex.Message);
             }
         }
 
