@@ -19,8 +19,8 @@ namespace TelsaTra
             object[] attributes = Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(AssemblyCopyrightAttribute), false);
             if (attributes.Length > 0)
             {
-                AssemblyCopyrightAttribute titleAttribute = (AssemblyCopyrightAttribute)attributes[0];
-                return titleAttribute.Copyright;
+                AssemblyCopyrightAttribute copyrightAttribute = (AssemblyCopyrightAttribute)attributes[0];
+                return copyrightAttribute.Copyright;
             }
             return "";
         }
@@ -30,8 +30,8 @@ namespace TelsaTra
             object[] attributes = Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(AssemblyProductAttribute), false);
             if (attributes.Length > 0)
             {
-                AssemblyProductAttribute titleAttribute = (AssemblyProductAttribute)attributes[0];
-                return titleAttribute.Product;
+                AssemblyProductAttribute productAttribute = (AssemblyProductAttribute)attributes[0];
+                return productAttribute.Product;
             }
             return "";
         }
@@ -41,8 +41,8 @@ namespace TelsaTra
             object[] attributes = Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(AssemblyCompanyAttribute), false);
             if (attributes.Length > 0)
             {
-                AssemblyCompanyAttribute titleAttribute = (AssemblyCompanyAttribute)attributes[0];
-                return titleAttribute.Company;
+                AssemblyCompanyAttribute companyAttribute = (AssemblyCompanyAttribute)attributes[0];
+                return companyAttribute.Company;
             }
             return "";
         }
@@ -58,8 +58,8 @@ namespace TelsaTra
             object[] attributes = Assembly.GetExecutingAssembly().GetCustomAttributes(typeof(AssemblyDescriptionAttribute), false);
             if (attributes.Length > 0)
             {
-                AssemblyDescriptionAttribute titleAttribute = (AssemblyDescriptionAttribute)attributes[0];
-                return titleAttribute.Description;
+                AssemblyDescriptionAttribute descriptionAttribute = (AssemblyDescriptionAttribute)attributes[0];
+                return descriptionAttribute.Description;
             }
             return "";
         }
