@@ -253,7 +253,7 @@ namespace TelsaTra
                 byte y = HexCharToBin(a[2 * i + 1]);
 
                 // The high nibble comes first. Example: "AF" gives 10 << 4 | 15 = 175.
-                bytes[i] = (byte)((byte)(x << 4) | y);
+                bytes[i] = (byte)(x << 4 | y);
             }
             return bytes;
         }
@@ -300,7 +300,7 @@ namespace TelsaTra
             foreach (byte b in bytes)
             {
                 // Each value is zero-padded to three digits. Example: 7 becomes "007".
-                result += String.Format("{0:d3} ", (int)b);
+                result += String.Format("{0:d3} ", b);
             }
             return result.Trim();
         }
@@ -367,8 +367,7 @@ namespace TelsaTra
             regKey.SetValue("SourceFile", f.FileName, RegistryValueKind.String);
 
             byte[] bytes = File.ReadAllBytes(f.FileName);
-            string s = ByteArrayToHexString(bytes);
-            textSource.Text = s;
+            textSource.Text = ByteArrayToHexString(bytes);
 
             // The format is switched after the text is filled in, so the change handler saves the
             // format and updates the label for the loaded content.
